@@ -238,7 +238,6 @@ namespace 停车设备人机界面设置软件
             // 故障字符数量
             // 
             this.故障字符数量.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.故障字符数量.Enabled = false;
             this.故障字符数量.FormattingEnabled = true;
             this.故障字符数量.Items.AddRange(new object[] {
             "6",
@@ -316,7 +315,6 @@ namespace 停车设备人机界面设置软件
             // 故障代码读取
             // 
             this.故障代码读取.BackColor = System.Drawing.Color.Green;
-            this.故障代码读取.Enabled = false;
             this.故障代码读取.Location = new System.Drawing.Point(122, 291);
             this.故障代码读取.Name = "故障代码读取";
             this.故障代码读取.Size = new System.Drawing.Size(121, 23);
@@ -356,6 +354,7 @@ namespace 停车设备人机界面设置软件
             this.选项卡.SelectedIndex = 0;
             this.选项卡.Size = new System.Drawing.Size(678, 482);
             this.选项卡.TabIndex = 26;
+            this.选项卡.SelectedIndexChanged += new System.EventHandler(this.选项卡_SelectedIndexChanged);
             // 
             // tabPage2
             // 
@@ -896,7 +895,6 @@ namespace 停车设备人机界面设置软件
             // 参数代码读取
             // 
             this.参数代码读取.BackColor = System.Drawing.Color.Green;
-            this.参数代码读取.Enabled = false;
             this.参数代码读取.Location = new System.Drawing.Point(131, 235);
             this.参数代码读取.Name = "参数代码读取";
             this.参数代码读取.Size = new System.Drawing.Size(121, 23);
@@ -1121,6 +1119,7 @@ namespace 停车设备人机界面设置软件
             this.linkLabel1.TabIndex = 17;
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "公司网址：www.company.example";
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.公司网址_LinkClicked);
             // 
             // label48
             // 
