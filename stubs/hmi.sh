@@ -9,7 +9,7 @@ gcc -shared -fPIC -o bin/ptyioctl.so ptyioctl.c -ldl
 mcs -nologo -out:bin/HmiDevice.exe HmiDevice.cs
 pkill -f "socat pty,link=$port," || true
 rm -f "$port"
-nohup socat "pty,link=$port,raw,echo=0" EXEC:"mono $PWD/bin/HmiDevice.exe" >/dev/null 2>&1 &
+setsid nohup socat "pty,link=$port,raw,echo=0" EXEC:"mono $PWD/bin/HmiDevice.exe" >/dev/null 2>&1 &
 for i in $(seq 100); do
     [ -e "$port" ] && exit 0
     sleep 0.1

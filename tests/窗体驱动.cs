@@ -13,30 +13,45 @@ using Xunit;
 
 namespace 停车设备人机界面设置软件.Tests
 {
-    // 在自己的 STA 线程上运行程序的主窗体，测试线程经 Invoke 读写控件、点按钮、应答对话框，如同用户操作。
+    // 程序的主窗体在一个共用的 STA 界面线程上运行（Mono 的 WindowsFormsSynchronizationContext 只认第一个界面线程，
+    // BackgroundWorker 的进度要回到它上面），测试线程经 Invoke 读写控件、点按钮、应答对话框，如同用户操作。
     public sealed class 窗体驱动 : IDisposable
     {
         public const string 端口 = "/dev/ttyUSB9";
         public static readonly string[] 故障表头 = { "No.", "故障代码", "故障名称" };
         public static readonly string[] 参数表头 = { "No.", "功能", "地址", "参数值" };
+        static readonly Control 界面线程 = 启动界面线程();
         public readonly 人机界面参数设置 窗体;
-        readonly Thread 线程;
 
-        public 窗体驱动()
+        static Control 启动界面线程()
         {
-            var 已显示 = new ManualResetEventSlim();
-            人机界面参数设置 f = null;
-            线程 = new Thread(() =>
+            Control 控件 = null;
+            var 就绪 = new ManualResetEventSlim();
+            Thread 线程 = new Thread(() =>
             {
-                f = new 人机界面参数设置();
-                f.Shown += (s, e) => 已显示.Set();
-                Application.Run(f);
+                控件 = new Control();
+                控件.CreateControl();
+                就绪.Set();
+                Application.Run();
             });
             线程.SetApartmentState(ApartmentState.STA);
             线程.IsBackground = true;
             线程.Start();
+            就绪.Wait();
+            return 控件;
+        }
+
+        public 窗体驱动()
+        {
+            var 已显示 = new ManualResetEventSlim();
+            窗体 = (人机界面参数设置)界面线程.Invoke(new Func<人机界面参数设置>(() =>
+            {
+                var f = new 人机界面参数设置();
+                f.Shown += (s, e) => 已显示.Set();
+                f.Show();
+                return f;
+            }));
             Assert.True(已显示.Wait(TimeSpan.FromSeconds(60)), "窗体没有显示");
-            窗体 = f;
         }
 
         public T 字段<T>(string 名称)
@@ -218,7 +233,6 @@ namespace 停车设备人机界面设置软件.Tests
                 }
                 窗体.Close();
             });
-            线程.Join(TimeSpan.FromSeconds(10));
         }
     }
 }
