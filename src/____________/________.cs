@@ -606,7 +606,7 @@ namespace 停车设备人机界面设置软件
                                     Buffer.BlockCopy(data, i * temp, buf, 0, temp);
                                     int code = Int32.Parse(System.Text.Encoding.GetEncoding("gb2312").GetString(buf, 0, 4), System.Globalization.NumberStyles.HexNumber);
                                     故障信息int[Num + i] = code.ToString();
-                                    故障信息str[Num + i] = System.Text.Encoding.GetEncoding("gb2312").GetString(buf, 4, 故障代码字符数量);
+                                    故障信息str[Num + i] = System.Text.Encoding.GetEncoding("gb2312").GetString(buf, 0, temp);
                                 }
                                 z++;
                                 数据传输.ReportProgress(z);
@@ -666,7 +666,7 @@ namespace 停车设备人机界面设置软件
                                     for (int i = 0; i < 50; i++)
                                     {
                                         c = Int32.Parse(ss.Substring(i * 4, 4), System.Globalization.NumberStyles.HexNumber);
-                                        参数信息str[z * 50 + i] = c.ToString();
+                                        参数信息str[z * 50 + i] = ss.Substring(i * 4, 4);
                                     }
                                 }
                                 catch (Exception ex)
@@ -715,7 +715,7 @@ namespace 停车设备人机界面设置软件
                             string[] dataList = new string[3];
                             dataList[0] = num.ToString();
                             dataList[1] = 故障信息int[num];
-                            dataList[2] = 故障信息str[num];
+                            dataList[2] = 故障信息str[num].Substring(4);
                             故障信息表.Rows.Add(dataList);
                         }
                         数据表格.DataSource = 故障信息表;
@@ -762,7 +762,7 @@ namespace 停车设备人机界面设置软件
                             dataList[0] = num.ToString();
                             dataList[1] = "";
                             dataList[2] = "参数" + num.ToString();
-                            dataList[3] = 参数信息str[num];
+                            dataList[3] = Int32.Parse(参数信息str[num], System.Globalization.NumberStyles.HexNumber).ToString();
                             参数信息表.Rows.Add(dataList);
                         }
                         参数信息表格.DataSource = 参数信息表;
@@ -785,7 +785,7 @@ namespace 停车设备人机界面设置软件
                             dbhdr = (DEV_BROADCAST_HDR)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_HDR));
                             if (dbhdr.dbch_devicetype == DBT_DEVTYP_PORT)
                             {
-                                string str = Marshal.PtrToStringUni((System.IntPtr)((int)m.LParam + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed))));
+                                string str = Marshal.PtrToStringUni((System.IntPtr)((long)m.LParam + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed))));
                                 串口列表.Items.Add(str);
                                 串口列表.SelectedItem = str;
                                 参数信息端口.Items.Add(str);
@@ -798,7 +798,7 @@ namespace 停车设备人机界面设置软件
                             dbhdr = (DEV_BROADCAST_HDR)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_HDR));
                             if (dbhdr.dbch_devicetype == DBT_DEVTYP_PORT)
                             {
-                                string str = Marshal.PtrToStringUni((System.IntPtr)((int)m.LParam + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed))));
+                                string str = Marshal.PtrToStringUni((System.IntPtr)((long)m.LParam + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed))));
                                 串口列表.Items.Remove(str);
                                 参数信息端口.Items.Remove(str);
                                 基本信息端口.Items.Remove(str);
@@ -1624,7 +1624,7 @@ namespace 停车设备人机界面设置软件
                 if (tval > yuzhi)
                 {
                     yuzhi = tval;
-                    threshold = (byte)i;
+                    threshold = (byte)(i + 1);
                 }
             }
             return Threshoding( b, threshold);
