@@ -31,7 +31,7 @@ namespace 停车设备人机界面设置软件.Tests
                 .Concat(new[] { "人机界面通讯基地址", "人机界面液晶对比度", "人机界面通讯间隔", "人机界面参数数量", "人机界面背光时间" }.Select(n => (int)ui.字段<NumericUpDown>(n).Value)).ToArray());
         }
 
-        static void 运行(窗体驱动 ui, string 按钮, string 名称, string 完成消息)
+        internal static void 运行(窗体驱动 ui, string 按钮, string 名称, string 完成消息)
         {
             ui.点击(按钮);
             Assert.Equal(完成消息, ui.应答消息框());

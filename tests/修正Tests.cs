@@ -77,17 +77,13 @@ namespace 停车设备人机界面设置软件.Tests
 
         static string[] 读表(窗体驱动 ui, string 读取按钮, string 完成消息, string 表名)
         {
-            ui.点击(读取按钮);
-            Assert.Equal(完成消息, ui.应答消息框());
-            ui.等待(() => ui.字段<Button>(读取按钮).Text == 读取按钮, 读取按钮 + "没有恢复");
+            串口Tests.运行(ui, 读取按钮, 读取按钮, 完成消息);
             return ui.执行(() => ui.字段<DataTable>(表名).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
         }
 
         static void 写入(窗体驱动 ui, string 烧写按钮, string 完成消息)
         {
-            ui.点击(烧写按钮);
-            Assert.Equal(完成消息, ui.应答消息框());
-            ui.等待(() => ui.字段<Button>(烧写按钮).Text == 烧写按钮, 烧写按钮 + "没有恢复");
+            串口Tests.运行(ui, 烧写按钮, 烧写按钮, 完成消息);
         }
 
         [Fact]
