@@ -33,8 +33,6 @@ namespace 停车设备人机界面设置软件.Tests
 
         internal static void 运行(窗体驱动 ui, string 按钮, string 名称, string 完成消息)
         {
-            // 载入表格的处理在选择sheet对话框关闭后才打开按钮，先等它打开再点
-            ui.等待(() => ui.字段<Button>(按钮).Enabled, 按钮 + "没有打开");
             ui.点击(按钮);
             Assert.Equal(完成消息, ui.应答消息框());
             ui.等待(() => ui.字段<Button>(按钮).Text == 名称, 按钮 + "没有恢复");
