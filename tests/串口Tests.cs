@@ -1,10 +1,13 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using static 停车设备人机界面设置软件.Tests.窗体驱动;
@@ -104,6 +107,69 @@ namespace 停车设备人机界面设置软件.Tests
         }
 
         [Fact]
+        public void 回答慢于200毫秒也读得到()
+        {
+            // 一对互连的 pty：程序端接 Com_Read，测试在另一端扮演回答得慢的人机界面
+            string 目录 = Path.GetDirectoryName(临时文件(""));
+            string 程序端 = Path.Combine(目录, "程序端" + Guid.NewGuid().ToString("N")), 设备端 = 程序端 + "设备";
+            using (Process 连接 = Process.Start("socat", "pty,link=" + 程序端 + ",raw,echo=0 pty,link=" + 设备端 + ",raw,echo=0"))
+            {
+                try
+                {
+                    using (var ui = new 窗体驱动())
+                    using (SerialPort 程序 = new SerialPort(程序端) { ReadTimeout = 500 }, 设备 = new SerialPort(设备端))
+                    {
+                        ui.等待(() => File.Exists(程序端) && File.Exists(设备端), "pty 没有建好", 10);
+                        程序.Open();
+                        设备.Open();
+                        string 回答 = "@00RD00ABCD";
+                        回答 += 回答.Aggregate(0, (x, c) => x ^ c).ToString("X2") + "*\r";
+                        Task 回答任务 = Task.Run(() => { Thread.Sleep(300); 设备.Write(回答); });
+                        string 读回 = "";
+                        Assert.Equal(1, ui.窗体.Com_Read(0, 0x10, 2, ref 读回, 程序));
+                        Assert.Equal("ABCD", 读回);
+                        回答任务.Wait();
+                    }
+                }
+                finally
+                {
+                    连接.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void 串口已打开或打不开时只提示()
+        {
+            using (var ui = new 窗体驱动())
+            {
+                ui.选端口("基本信息端口");
+                SerialPort 串口 = ui.字段<SerialPort>("串口组件2");
+                ui.执行(() =>
+                {
+                    串口.PortName = 端口;
+                    串口.Open();
+                    ui.字段<Button>("卡号写入").Enabled = true;
+                    ui.字段<Button>("写入标题").Enabled = true;
+                });
+                string[] 按钮 = { "卡号读取", "卡号写入", "基本参数设置", "基本参数读取", "写入标题" };
+                string[] 原文 = 按钮.Select(ui.文字).ToArray();
+                foreach (string 名 in 按钮)
+                {
+                    ui.点击(名);
+                    string 消息 = ui.应答消息框();
+                    Assert.True(名.StartsWith("卡号") ? 消息 == "串口占用！" : 消息.Length > 0, 名 + "：" + 消息);
+                }
+                ui.执行(() => 串口.Close());
+                ui.执行(() => ui.字段<ComboBox>("基本信息端口").SelectedIndex = ui.字段<ComboBox>("基本信息端口").Items.Add(端口 + "无"));
+                ui.点击("卡号读取");
+                Assert.NotEmpty(ui.应答消息框());
+                Assert.Equal(原文, 按钮.Select(ui.文字));
+                Assert.False(ui.执行(() => 串口.IsOpen));
+            }
+        }
+
+        [Fact]
         public void 参数烧写后读回()
         {
             using (var ui = new 窗体驱动())
@@ -132,6 +198,25 @@ namespace 停车设备人机界面设置软件.Tests
                 Assert.Equal("10", ui.文字("故障字符数量"));
                 DataTable 表 = ui.字段<DataTable>("故障信息表");
                 Assert.Equal(故障行(14).Select(r => r[1] + "|" + r[2]), 表.Rows.Cast<DataRow>().Select(r => r[1] + "|" + ((string)r[2]).TrimEnd()));
+            }
+        }
+
+        [Fact]
+        public void 人机界面没有故障信息时读取也完成()
+        {
+            using (var ui = new 窗体驱动())
+            {
+                using (SerialPort 串口 = new SerialPort(端口))
+                {
+                    // 故障信息区的条数和字符数量写成 0
+                    string 帧 = "@00WD180000000000";
+                    串口.Open();
+                    串口.Write(帧 + 帧.Aggregate(0, (x, c) => x ^ c).ToString("X2") + "*\r");
+                    ui.等待(() => 串口.BytesToRead == 11, "人机界面没有回答", 5);
+                }
+                ui.选端口("串口列表");
+                运行(ui, "故障代码读取", "故障代码读取", "故障信息读取完成！");
+                Assert.Equal(0, ui.执行(() => ui.字段<DataTable>("故障信息表").Rows.Count));
             }
         }
 

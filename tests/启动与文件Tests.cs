@@ -31,10 +31,12 @@ namespace 停车设备人机界面设置软件.Tests
         {
             using (var ui = new 窗体驱动())
             {
-                string 路径 = 工作簿(故障表头, 故障行(3));
+                // 数据行之间有一个空行
+                string 路径 = 工作簿(故障表头, 故障行(3).Take(1).Concat(new object[][] { null }).Concat(故障行(3).Skip(1)));
                 ui.打开("打开文件", 路径);
                 ui.等待(() => ui.字段<Button>("故障代码烧写").Enabled, "故障代码烧写没有打开");
                 Assert.Equal(3, ui.执行(() => ui.字段<DataTable>("故障信息表").Rows.Count));
+                Assert.Equal(3, 人机界面参数设置.RenderDataTableFromExcel(路径, 0, 0, true).Rows.Count);
                 Assert.Equal("0064故障0       ", ui.字段<string[]>("故障信息str")[0]);
                 Assert.Equal("0065Err1        ", ui.字段<string[]>("故障信息str")[1]);
                 Assert.Equal("人机界面故障设置" + 路径, ui.执行(() => ui.窗体.Text));
@@ -100,13 +102,17 @@ namespace 停车设备人机界面设置软件.Tests
 
         [Theory]
         [InlineData("abc", 0, "故障代码：“abc”应为数字！", false)]
+        [InlineData("abc", 2, "故障代码：“abc”应为数字！", false)]
         [InlineData(65536, 0, "故障代码：“0”超过65535！", false)]
         [InlineData(1, 1001, "故障数量超出1000条的部分无效！", true)]
         public void 故障信息表的错误(object 代码, int 条数, string 消息, bool 可烧写)
         {
             using (var ui = new 窗体驱动())
             {
-                var 行 = new[] { new object[] { 0, 代码, "名称" } }.Concat(故障行(条数));
+                // 先载入一张正确的表，再载入有错的表（错行在 条数 个正确的行之后）
+                ui.打开("打开文件", 工作簿(故障表头, 故障行(1)));
+                ui.等待(() => ui.字段<Button>("故障代码烧写").Enabled, "故障代码烧写没有打开");
+                var 行 = 故障行(条数).Concat(new[] { new object[] { 0, 代码, "名称" } });
                 ui.打开("打开文件", 工作簿(故障表头, 行));
                 Assert.Equal(消息, ui.应答消息框());
                 Assert.Equal(可烧写, ui.执行(() => ui.字段<Button>("故障代码烧写").Enabled));
@@ -121,6 +127,8 @@ namespace 停车设备人机界面设置软件.Tests
         {
             using (var ui = new 窗体驱动())
             {
+                ui.打开("打开参数信息文件", 工作簿(参数表头, new[] { new object[] { 0, "", "参数0", 1 } }));
+                ui.等待(() => ui.字段<Button>("参数代码烧写").Enabled, "参数代码烧写没有打开");
                 var 行 = new[] { new object[] { 0, "", 地址, 值 } }
                     .Concat(Enumerable.Range(0, 条数).Select(i => new object[] { i + 1, "", "参数" + i, i }));
                 ui.打开("打开参数信息文件", 工作簿(参数表头, 行));

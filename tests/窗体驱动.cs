@@ -196,6 +196,10 @@ namespace 停车设备人机界面设置软件.Tests
             object[][] 全部 = new[] { 表头.Cast<object>().ToArray() }.Concat(行).ToArray();
             for (int i = 0; i < 全部.Length; i++)
             {
+                if (全部[i] == null)
+                {
+                    continue;   // 空行
+                }
                 IRow row = sheet.CreateRow(i);
                 for (int j = 0; j < 全部[i].Length; j++)
                 {

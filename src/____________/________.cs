@@ -95,6 +95,7 @@ namespace 停车设备人机界面设置软件
             {
                 故障标签标题 = this.Text = "人机界面故障设置" + fileDialog.FileName;
                 filePath = fileDialog.FileName;
+                故障代码烧写.Enabled = false;
                 故障信息表.Clear();
                 故障信息表.Columns.Clear();
                 DataSet ds = new DataSet();
@@ -183,10 +184,10 @@ namespace 停车设备人机界面设置软件
                     }
                     dat = dat.PadRight(dat.Length + 故障代码字符数量 - len);
                     故障信息str[num] = code1 + dat;
-                    if (count == 0)
-                    {
-                        故障代码烧写.Enabled = true;
-                    }
+                }
+                if (count == 0 && 故障信息条数 > 0)
+                {
+                    故障代码烧写.Enabled = true;
                 }
 
             }
@@ -200,6 +201,7 @@ namespace 停车设备人机界面设置软件
             {
                 参数标签标题 = this.Text = "人机界面参数设置" + fileDialog.FileName;
                 filePath = fileDialog.FileName;
+                参数代码烧写.Enabled = false;
                 参数信息表.Columns.Clear();
                 参数信息表.Clear();
                 DataSet ds = new DataSet();
@@ -323,9 +325,9 @@ namespace 停车设备人机界面设置软件
             }
             if (故障代码烧写.Text == "故障代码烧写")
             {
-                串口组件.PortName = 串口列表.SelectedItem.ToString();
                 try
                 {
+                    串口组件.PortName = 串口列表.SelectedItem.ToString();
                     串口组件.Open();
                     故障代码烧写.Text = "取消";
                     故障代码烧写.BackColor = Color.Red;
@@ -374,9 +376,9 @@ namespace 停车设备人机界面设置软件
             }
             if (故障代码读取.Text == "故障代码读取")
             {
-                串口组件.PortName = 串口列表.SelectedItem.ToString();
                 try
                 {
+                    串口组件.PortName = 串口列表.SelectedItem.ToString();
                     串口组件.Open();
                     故障代码读取.Text = "取消";
                     故障代码读取.BackColor = Color.Red;
@@ -424,9 +426,9 @@ namespace 停车设备人机界面设置软件
             }
             if (参数代码烧写.Text == "参数代码烧写")
             {
-                串口组件1.PortName = 参数信息端口.SelectedItem.ToString();
                 try
                 {
+                    串口组件1.PortName = 参数信息端口.SelectedItem.ToString();
                     串口组件1.Open();
                     参数代码烧写.Text = "取消";
                     参数代码烧写.BackColor = Color.Red;
@@ -470,9 +472,9 @@ namespace 停车设备人机界面设置软件
             }
             if (参数代码读取.Text == "参数代码读取")
             {
-                串口组件1.PortName = 参数信息端口.SelectedItem.ToString();
                 try
                 {
+                    串口组件1.PortName = 参数信息端口.SelectedItem.ToString();
                     串口组件1.Open();
                     参数代码读取.Text = "取消";
                     参数代码读取.BackColor = Color.Red;
@@ -581,6 +583,10 @@ namespace 停车设备人机界面设置软件
                                 数据传输.ReportProgress(z);
                                 addr = addr + 4;
                                 z++;
+                                if (z == 故障信息传输总进度)
+                                {
+                                    数据传输.ReportProgress(z);
+                                }
                             }
                         }
                         else if (z < 故障信息传输总进度)
@@ -841,10 +847,14 @@ namespace 停车设备人机界面设置软件
             byte[] sentBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(send);
             sp.Write(sentBytes, 0, sentBytes.Length);
             Thread.Sleep(200);
-            byte[] ReceiveBytes = new byte[sp.BytesToRead];
-            sp.Read(ReceiveBytes, 0, sp.BytesToRead);
-            string receiveData = System.Text.Encoding.GetEncoding("gb2312").GetString(ReceiveBytes);
             int datalength = WordNum * 2;
+            for (int 等待 = 0; 等待 < sp.ReadTimeout && sp.BytesToRead < 1 + 2 + 2 + 2 + datalength + 2 + 2; 等待 += 10)
+            {
+                Thread.Sleep(10);
+            }
+            byte[] ReceiveBytes = new byte[sp.BytesToRead];
+            sp.Read(ReceiveBytes, 0, ReceiveBytes.Length);
+            string receiveData = System.Text.Encoding.GetEncoding("gb2312").GetString(ReceiveBytes);
             if (ReceiveBytes.Length == 1 + 2 + 2 + 2 + datalength + 2 + 2 && ReceiveBytes[0] == '@' && receiveData.Substring(1, 2) == sStationNum &&
                 ReceiveBytes[ReceiveBytes.Length - 2] == '*' && ReceiveBytes[ReceiveBytes.Length - 1] == '\r')
             {
@@ -875,9 +885,9 @@ namespace 停车设备人机界面设置软件
             }
             if (基本参数读取.Text == "参数读取")
             {
-                串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                 try
                 {
+                    串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                     串口组件2.Open();
                     基本参数读取.Text = "取消";
                     基本参数读取.BackColor = Color.Red;
@@ -921,9 +931,9 @@ namespace 停车设备人机界面设置软件
             if (基本参数设置.Text == "参数设置")
             {
                 Int32 value = 0;
-                串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                 try
                 {
+                    串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                     串口组件2.Open();
                     基本参数设置.Text = "取消";
                     基本参数设置.BackColor = Color.Red;
@@ -1129,10 +1139,18 @@ namespace 停车设备人机界面设置软件
             }
             if (卡号读取.Text == "卡号读取")
             {
-                串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                 if (!串口组件2.IsOpen)
                 {
-                    串口组件2.Open();
+                    try
+                    {
+                        串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
+                        串口组件2.Open();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     卡号读取.Text = "取消";
                     卡号读取.BackColor = Color.Red;
                     基本信息烧写进度.Maximum = 40;
@@ -1174,10 +1192,18 @@ namespace 停车设备人机界面设置软件
             }
             if (卡号写入.Text == "卡号写入")
             {
-                串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                 if (!串口组件2.IsOpen)
                 {
-                    串口组件2.Open();
+                    try
+                    {
+                        串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
+                        串口组件2.Open();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     卡号写入.Text = "取消";
                     卡号写入.BackColor = Color.Red;
                     基本信息烧写进度.Maximum = 40;
@@ -1239,7 +1265,7 @@ namespace 停车设备人机界面设置软件
             sp.Write(sentBytes, 0, sentBytes.Length);
             Thread.Sleep(200);
             char[] ReceiveBytes = new char[sp.BytesToRead];
-            sp.Read(ReceiveBytes, 0, sp.BytesToRead);
+            sp.Read(ReceiveBytes, 0, ReceiveBytes.Length);
 
             if (ReceiveBytes.Length == 11 && ReceiveBytes[0] == '@' && ReceiveBytes[1].ToString() + ReceiveBytes[2].ToString() == sStationNum &&
                 ReceiveBytes[ReceiveBytes.Length - 2] == '*' && ReceiveBytes[ReceiveBytes.Length - 1] == '\r')
@@ -1271,12 +1297,15 @@ namespace 停车设备人机界面设置软件
                 Image i = Image.FromFile(filePath);
                 if (i.Width != 192 || i.Height != 24)
                 {
+                    i.Dispose();
                     MessageBox.Show("图片分辨率要求192*24！");
                     return;
                 }
+                i.Dispose();
                 Bitmap bitmap = (Bitmap)Bitmap.FromFile(filePath);
                 if (bitmap.PixelFormat != System.Drawing.Imaging.PixelFormat.Format1bppIndexed)
                 {
+                    bitmap.Dispose();
                     MessageBox.Show("图片要求单色位图！");
                     return;
                 }
@@ -1306,7 +1335,7 @@ namespace 停车设备人机界面设置软件
                             图片字节数组[(23 - i1) * 24 + i2] = (byte)~src[62 + i1 * 24 + i2];
                         }
                 }
-
+                bitmap.Dispose();
                 写入标题.Enabled = true;
             }
         }
@@ -1360,6 +1389,10 @@ namespace 停车设备人机界面设置软件
                 for (int i = (HaveHeader ? sheet.FirstRowNum + 1 : sheet.FirstRowNum); i <= sheet.LastRowNum; i++)
                 {
                     IRow row = sheet.GetRow(i);
+                    if (row == null)
+                    {
+                        continue;
+                    }
                     DataRow dataRow = table.NewRow();
 
                     for (int j = row.FirstCellNum; j < cellCount; j++)
@@ -1386,9 +1419,9 @@ namespace 停车设备人机界面设置软件
             }
             if (写入标题.Text == "写入标题")
             {
-                串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                 try
                 {
+                    串口组件2.PortName = 基本信息端口.SelectedItem.ToString();
                     串口组件2.Open();
                     写入标题.Text = "取消";
                     写入标题.BackColor = Color.Red;
@@ -1639,6 +1672,7 @@ namespace 停车设备人机界面设置软件
             }
             catch (Exception)
             {
+                FileSteam.Close();
                 return "密码错误";
             }
             IWorkbook workbook = WorkbookFactory.Create(memoryStram);
@@ -1658,6 +1692,10 @@ namespace 停车设备人机界面设置软件
                     for (int m = (HaveHeader ? sheet.FirstRowNum + 1 : sheet.FirstRowNum); m <= sheet.LastRowNum; m++)
                     {
                         IRow row = sheet.GetRow(m);
+                        if (row == null)
+                        {
+                            continue;
+                        }
                         DataRow dataRow = table.NewRow();
 
                         for (int j = row.FirstCellNum; j < cellCount; j++)
