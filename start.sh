@@ -4,11 +4,11 @@
 # 有显示器（DISPLAY）时显示在上面，没有时在 Xvfb 下运行。
 set -e
 cd "$(dirname "$0")"
-dotnet build src/____________ -nologo -v q
+dotnet build src/停车设备人机界面设置软件 -nologo -v q
 bash stubs/hmi.sh
 export LD_PRELOAD=$PWD/stubs/bin/ptyioctl.so
 export PATH=$PWD/stubs:$PATH
-exe=src/____________/bin/Debug/net48/停车设备人机界面设置软件.exe
+exe=src/停车设备人机界面设置软件/bin/Debug/net48/停车设备人机界面设置软件.exe
 if [ -n "${DISPLAY:-}" ]; then
     exec mono "$exe"
 else
