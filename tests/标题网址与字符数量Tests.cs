@@ -7,7 +7,7 @@ using static 停车设备人机界面设置软件.Tests.窗体驱动;
 
 namespace 停车设备人机界面设置软件.Tests
 {
-    public class 界面联接Tests
+    public class 标题网址与字符数量Tests
     {
         [Fact]
         public void 切换选项卡时窗口标题跟着变()

@@ -11,7 +11,7 @@ using static 停车设备人机界面设置软件.Tests.窗体驱动;
 
 namespace 停车设备人机界面设置软件.Tests
 {
-    public class 修正Tests
+    public class 插拔二值化与回读Tests
     {
         static readonly string[] 端口列表 = { "串口列表", "参数信息端口", "基本信息端口" };
 
@@ -23,12 +23,12 @@ namespace 停车设备人机界面设置软件.Tests
             try
             {
                 Marshal.WriteInt32(数据, 0, 12 + 名称.Length);
-                Marshal.WriteInt32(数据, 4, 3);
+                Marshal.WriteInt32(数据, 4, (int)人机界面参数设置.DBT_DEVTYP_PORT);
                 Marshal.WriteInt32(数据, 8, 0);
                 Marshal.Copy(名称, 0, 数据 + 12, 名称.Length);
                 ui.执行(() =>
                 {
-                    object[] 参数 = { Message.Create(ui.窗体.Handle, 0x219, (IntPtr)事件, 数据) };
+                    object[] 参数 = { Message.Create(ui.窗体.Handle, 人机界面参数设置.WM_DEVICE_CHANGE, (IntPtr)事件, 数据) };
                     typeof(人机界面参数设置).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui.窗体, 参数);
                 });
             }
@@ -43,10 +43,10 @@ namespace 停车设备人机界面设置软件.Tests
         {
             using (var ui = new 窗体驱动())
             {
-                设备变化(ui, 0x8000, "/dev/ttyUSB7");
+                设备变化(ui, 人机界面参数设置.DBT_DEVICEARRIVAL, "/dev/ttyUSB7");
                 Assert.All(端口列表, 名 => Assert.Equal("/dev/ttyUSB7", ui.执行(() => (string)ui.字段<ComboBox>(名).SelectedItem)));
                 ui.执行(() => { ui.字段<Button>("参数代码烧写").Text = "取消"; ui.字段<Button>("故障代码读取").Text = "取消"; });
-                设备变化(ui, 0x8004, "/dev/ttyUSB7");
+                设备变化(ui, 人机界面参数设置.DBT_DEVICE_REMOVE_COMPLETE, "/dev/ttyUSB7");
                 Assert.All(端口列表, 名 => Assert.DoesNotContain("/dev/ttyUSB7", ui.执行(() => ui.字段<ComboBox>(名).Items.Cast<string>().ToArray())));
                 Assert.Equal(new[] { "参数代码烧写", "故障代码读取" }, new[] { ui.文字("参数代码烧写"), ui.文字("故障代码读取") });
             }
