@@ -1238,7 +1238,7 @@ namespace 停车设备人机界面设置软件
             this.MaximizeBox = false;
             this.Name = "人机界面参数设置";
             this.Text = "人机界面参数设置";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.人机界面参数设置_Load);
             ((System.ComponentModel.ISupportInitialize)(this.数据表格)).EndInit();
             this.选项卡.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);

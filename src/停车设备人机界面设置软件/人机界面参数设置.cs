@@ -53,16 +53,16 @@ namespace 停车设备人机界面设置软件
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void 人机界面参数设置_Load(object sender, EventArgs e)
         {
             /*自动匹配串口*/
-            string[] i;
-            i = System.IO.Ports.SerialPort.GetPortNames();
-            for (int j = 0; j < i.Length; j++)
+            string[] 端口名称;
+            端口名称 = System.IO.Ports.SerialPort.GetPortNames();
+            for (int j = 0; j < 端口名称.Length; j++)
             {
-                串口列表.Items.Add(i[j]);
-                参数信息端口.Items.Add(i[j]);
-                基本信息端口.Items.Add(i[j]);
+                串口列表.Items.Add(端口名称[j]);
+                参数信息端口.Items.Add(端口名称[j]);
+                基本信息端口.Items.Add(端口名称[j]);
             }
             /*初始化*/
             故障字符数量.Text = "12";
@@ -109,8 +109,8 @@ namespace 停车设备人机界面设置软件
                     MessageBox.Show(ex.Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                string kk = ExcelToDataSet(FileSteam, 0, true, "", ref ds);
-                if (kk == "密码错误")
+                string 结果 = ExcelToDataSet(FileSteam, 0, true, "", ref ds);
+                if (结果 == "密码错误")
                 {
                     密码输入框 passwordForm = new 密码输入框();
                     passwordForm.Text = "请输入文件密码";
@@ -126,10 +126,10 @@ namespace 停车设备人机界面设置软件
                             MessageBox.Show(ex.Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        kk = ExcelToDataSet(FileSteam, 0, true, passwordForm.密码值, ref ds);
-                        if (kk == "密码错误")
+                        结果 = ExcelToDataSet(FileSteam, 0, true, passwordForm.密码值, ref ds);
+                        if (结果 == "密码错误")
                         {
-                            MessageBox.Show(kk, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(结果, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
@@ -215,8 +215,8 @@ namespace 停车设备人机界面设置软件
                     MessageBox.Show(ex.Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                string kk = ExcelToDataSet(FileSteam, 0, true, "", ref ds);
-                if (kk == "密码错误")
+                string 结果 = ExcelToDataSet(FileSteam, 0, true, "", ref ds);
+                if (结果 == "密码错误")
                 {
                     密码输入框 passwordForm = new 密码输入框();
                     passwordForm.Text = "请输入文件密码";
@@ -232,10 +232,10 @@ namespace 停车设备人机界面设置软件
                             MessageBox.Show(ex.Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        kk = ExcelToDataSet(FileSteam, 0, true, passwordForm.密码值, ref ds);
-                        if (kk == "密码错误")
+                        结果 = ExcelToDataSet(FileSteam, 0, true, passwordForm.密码值, ref ds);
+                        if (结果 == "密码错误")
                         {
-                            MessageBox.Show(kk, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(结果, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
@@ -602,17 +602,17 @@ namespace 停车设备人机界面设置软件
                                 count = 12;
                             }
                             s = count * ((故障代码字符数量 / 2) + 2);
-                            int temp = 故障代码字符数量 + 4;
+                            int 条目长度 = 故障代码字符数量 + 4;
                             if (Com_Read(0, (UInt16)addr, (UInt16)s, ref ss, 串口组件) == 1)
                             {
                                 byte[] data = System.Text.Encoding.GetEncoding("gb2312").GetBytes(ss);
                                 for (int i = 0; i < count; i++)
                                 {
-                                    byte[] buf = new byte[temp];
-                                    Buffer.BlockCopy(data, i * temp, buf, 0, temp);
+                                    byte[] buf = new byte[条目长度];
+                                    Buffer.BlockCopy(data, i * 条目长度, buf, 0, 条目长度);
                                     int code = Int32.Parse(System.Text.Encoding.GetEncoding("gb2312").GetString(buf, 0, 4), System.Globalization.NumberStyles.HexNumber);
                                     故障信息int[Num + i] = code.ToString();
-                                    故障信息str[Num + i] = System.Text.Encoding.GetEncoding("gb2312").GetString(buf, 0, temp);
+                                    故障信息str[Num + i] = System.Text.Encoding.GetEncoding("gb2312").GetString(buf, 0, 条目长度);
                                 }
                                 z++;
                                 数据传输.ReportProgress(z);
@@ -1362,10 +1362,10 @@ namespace 停车设备人机界面设置软件
         private string FCS(string Value)   //异或校验函数
         {
             byte result = 0;
-            byte[] date = System.Text.Encoding.GetEncoding("gb2312").GetBytes(Value);
-            for (int i = 0; i < date.Length; i++)
+            byte[] data = System.Text.Encoding.GetEncoding("gb2312").GetBytes(Value);
+            for (int i = 0; i < data.Length; i++)
             {
-                result = (byte)(result ^ date[i]);
+                result = (byte)(result ^ data[i]);
             }
             return result.ToString("X").PadLeft(2, '0');
         }
@@ -1385,7 +1385,6 @@ namespace 停车设备人机界面设置软件
                     DataColumn column = new DataColumn(HaveHeader ? headerRow.GetCell(j).StringCellValue : "f" + j);
                     table.Columns.Add(column);
                 }
-                int rowCount = sheet.LastRowNum;
                 for (int i = (HaveHeader ? sheet.FirstRowNum + 1 : sheet.FirstRowNum); i <= sheet.LastRowNum; i++)
                 {
                     IRow row = sheet.GetRow(i);
@@ -1612,7 +1611,7 @@ namespace 停车设备人机界面设置软件
             int w1 = 0;
             double sum = 0;
             double sumB = 0;
-            double yuzhi;
+            double 最大方差;
             double avgB, avgF, tval;
 
             //首先对图片进行锁定,否则图片处于打开状态,编辑处理操作会与系统冲突
@@ -1636,7 +1635,7 @@ namespace 停车设备人机界面设置软件
                 sum += i * histogram[i];//灰度值总和,=每个灰度数*对应灰度值的总和
                 allpiexls += histogram[i];//总的像素个数
             }
-            yuzhi = -1;
+            最大方差 = -1;
             //OTSU算法,自动二值化阈值
             for (int i = 0; i < 256; i++)
             {
@@ -1654,9 +1653,9 @@ namespace 停车设备人机界面设置软件
                 avgF = sumF / w1;
 
                 tval = w0 * avgB * avgB + w1 * avgF * avgF;
-                if (tval > yuzhi)
+                if (tval > 最大方差)
                 {
-                    yuzhi = tval;
+                    最大方差 = tval;
                     threshold = (byte)(i + 1);
                 }
             }
